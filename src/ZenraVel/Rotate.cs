@@ -1,0 +1,20 @@
+using UnityEngine;
+ 
+namespace  ZenraVel
+{
+	public class Rotate : MonoBehaviour {
+		
+		public int x = 5;
+		public int y = 3;
+		public int z = 5;
+		
+		// Update is called once per frame
+		public void  Update () {	
+			transform.Rotate(Vector3.right, x * Time.deltaTime); 
+			transform.Rotate(Vector3.up, y * Time.deltaTime); 
+			// Vector3.down opposes the y spin, so defaults give a net yaw of -2 degrees per
+			// second.
+			transform.Rotate(Vector3.down, z * Time.deltaTime); 
+		}
+	}
+}
