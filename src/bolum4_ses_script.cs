@@ -20,7 +20,7 @@ public class bolum4_ses_script : MonoBehaviour {
 	void Update () {
 		// Only the first timer is limited to the named scene; once oldu is set, the announcement
 		// timer keeps running.
-		if (Application.loadedLevelName == "bolum4") {
+		if (Application.loadedLevelName == "bolum4" && !oldu) {
 			if (sure <= max_sure) {
 				sure += Time.deltaTime;
 			} else {
@@ -28,8 +28,6 @@ public class bolum4_ses_script : MonoBehaviour {
 				oldu = true;
 			}
 		}
-		// After oldu is set, both blocks add to sure in the same frame while it is below both
-		// limits, so the interval can be shorter than min_sure.
 		if (oldu) {
 			if (sure <= min_sure) {
 				sure += Time.deltaTime;

@@ -75,7 +75,7 @@ namespace UnityEngine
 			{
 				double m00 = 1 - 2 * (y * y + z * z), m02 = 2 * (x * z + y * w), m10 = 2 * (x * y + z * w);
 				double m11 = 1 - 2 * (x * x + z * z), m12 = 2 * (y * z - x * w), m20 = 2 * (x * z - y * w), m22 = 1 - 2 * (x * x + y * y);
-				double ex = Math.Asin(Math.Clamp(-m12, -1, 1));
+				double ex = Math.Atan2(-m12, Math.Sqrt(m10 * m10 + m11 * m11));
 				if (Math.Abs(m12) > 0.99999)
 					return new Vector3(Degrees(ex), Degrees(Math.Atan2(-m20, m00)), 0);
 				return new Vector3(Degrees(ex), Degrees(Math.Atan2(m02, m22)), Degrees(Math.Atan2(m10, m11)));
