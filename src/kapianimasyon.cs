@@ -85,21 +85,25 @@ public class kapianimasyon : MonoBehaviour {
 		void OnTriggerExit(Collider other){
 			if (other.gameObject.CompareTag ("kapi11")) {
 				kapi1anim1.SetActive (true);
+				StartCoroutine ("kapi1");
 		}
 			if (other.gameObject.CompareTag ("kapi21")) {
 				kapi2anim1.SetActive (true);
+				StartCoroutine ("kapi2");
 		}
 			if (other.gameObject.CompareTag ("kapi31")) {
 				kapi3anim1.SetActive (true);
+				StartCoroutine ("kapi3");
 		}
 			if (other.gameObject.CompareTag ("kapi41")) {
 				kapi4anim1.SetActive (true);
+				StartCoroutine ("kapi4");
 		}
 	}
 
 		/// <summary>
-		/// Puts door 1 back to closed after 3 seconds; nothing in this class starts these
-		/// coroutines.
+		/// Puts door 1 back to closed after 3 seconds; OnTriggerExit starts it with the closing
+		/// model.
 		/// </summary>
 		IEnumerator kapi1(){
 		yield return new WaitForSeconds (3f);

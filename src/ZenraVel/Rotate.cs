@@ -12,9 +12,7 @@ namespace  ZenraVel
 		public void  Update () {	
 			transform.Rotate(Vector3.right, x * Time.deltaTime); 
 			transform.Rotate(Vector3.up, y * Time.deltaTime); 
-			// Vector3.down opposes the y spin, so defaults give a net yaw of -2 degrees per
-			// second.
-			transform.Rotate(Vector3.down, z * Time.deltaTime); 
+			transform.Rotate(Vector3.forward, z * Time.deltaTime); 
 		}
 	}
 }
