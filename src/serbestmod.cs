@@ -287,8 +287,9 @@ public class serbestmod : MonoBehaviour {
 		if (sayac == 2) {
 
 			arac_adi.text = "AKREP";
-			// Leaving for a vehicle without water re-arms the panzer reset, but not the tank one.
+			// Leaving for a vehicle without water re-arms both the panzer and the tank reset.
 			panzer_sayac = 1;
+			toma_sayac = 1;
 			arac_bilgisi.text = "SıNıRSıZ MERMi / 40 GAZ FiŞEĞi";
 			(toma.GetComponent ("CarUserControl") as MonoBehaviour).enabled = false;
 			(panzer.GetComponent ("CarUserControl") as MonoBehaviour).enabled = false;
@@ -318,6 +319,7 @@ public class serbestmod : MonoBehaviour {
 			arac_adi.text = "OTOKAR SULTAN";
 			arac_bilgisi.text = "31+1+1 Kişilik Yolcu Kapasitesi";
 			panzer_sayac = 1;
+			toma_sayac = 1;
 			(toma.GetComponent ("CarUserControl") as MonoBehaviour).enabled = false;
 			(panzer.GetComponent ("CarUserControl") as MonoBehaviour).enabled = false;
 			(zpt.GetComponent ("CarUserControl") as MonoBehaviour).enabled = false;
@@ -327,6 +329,7 @@ public class serbestmod : MonoBehaviour {
 		if (sayac == 5) {
 			arac_adi.text = "EJDER YALÇIN";
 			panzer_sayac = 1;
+			toma_sayac = 1;
 			arac_bilgisi.text = "SINIRSIZ MERMİ - 2x PUAN";
 			(toma.GetComponent ("CarUserControl") as MonoBehaviour).enabled = false;
 			(panzer.GetComponent ("CarUserControl") as MonoBehaviour).enabled = false;

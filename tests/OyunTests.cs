@@ -106,6 +106,13 @@ public class OyunTests : Sahne
 		Calis(0.1f);
 		Assert.Equal(140f, sm.sg.sayac);
 		Assert.True(Surulen(sm.toma));
+		sm.sayac_arttir();
+		Calis(0.1f);
+		sm.sayac_dusur();
+		sm.arac_sec();
+		Calis(0.1f);
+		Assert.True(Surulen(sm.toma));
+		Assert.False(Surulen(sm.zpt) || Surulen(sm.panzer) || Surulen(sm.sultan) || Surulen(sm.ejder));
 		sm.sayac_dusur();
 		sm.arac_sec();
 		Calis(2.1f);
