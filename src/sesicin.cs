@@ -20,8 +20,8 @@ public class sesicin : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-		// While sayac is 0 this restarts the clip every frame, so bosses keeps starting over.
-		if (sayac == 0) {
+		// While sayac is 0 bosses is started once, when it is not already the clip.
+		if (sayac == 0 && audio.clip != bosses) {
 			audio.loop = true;
 			audio.volume = 1;
 			audio.clip = bosses;

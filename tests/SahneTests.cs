@@ -84,6 +84,7 @@ public class SahneTests : Sahne
 			Assert.Same(beklenen, kaynak.clip);
 			Assert.True(kaynak.isPlaying && kaynak.loop);
 		}
+		Assert.Equal(5, kaynak.plays);
 	}
 
 	[Fact]

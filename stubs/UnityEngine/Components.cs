@@ -29,10 +29,12 @@ namespace UnityEngine
 		public float minDistance { get; set; } = 1;
 		public float dopplerLevel { get; set; } = 1;
 		public bool isPlaying { get; private set; }
+		/// <summary>How many times Play started the clip from its beginning.</summary>
+		public int plays { get; private set; }
 		/// <summary>Every clip played with PlayOneShot, in order.</summary>
 		public readonly List<AudioClip> oneShots = new List<AudioClip>();
 
-		public void Play() { isPlaying = true; }
+		public void Play() { isPlaying = true; plays++; }
 		public void Stop() { isPlaying = false; }
 		public void PlayOneShot(AudioClip clip, float volumeScale) { oneShots.Add(clip); }
 	}
