@@ -67,9 +67,9 @@ public class kameraacilari : MonoBehaviour {
 			tv_panel.SetActive (false);
 
 		}
-		// Runs after the view block and overrides the tv_panel state, so full screen stays on even
-		// after leaving the operator view.
-		if (tam_ekran) {
+		// Runs after the view block and sets the tv_panel state; full screen shows only in the
+		// operator view, where its button is.
+		if (tam_ekran && sayac == 3) {
 			tv_panel.SetActive (true);
 			tv_panel_button_text.text = "TAM EKRANDAN ÇıK";
 		} else {

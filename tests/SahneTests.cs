@@ -24,6 +24,10 @@ public class SahneTests : Sahne
 				Calis(0.02f);
 				Assert.True(k.tv_panel.activeSelf);
 				Assert.Equal("TAM EKRANDAN ÇıK", k.tv_panel_button_text.text);
+				k.butonaat();
+				Calis(0.02f);
+				Assert.False(k.tv_panel.activeSelf);
+				k.sayac = 3;
 				k.tv_panel_butona_at();
 			}
 			k.butonaat();
