@@ -43,6 +43,8 @@ public class serbestmod_cikis : MonoBehaviour {
 	/// </summary>
 	public void kabul_et()
 	{
+		// The first press turns devam_et_bt off; a second press must not add the points again.
+		if (!devam_et_bt.interactable) return;
 		kabul_et_text.text = "Puan Ekleniyor...";
 		devam_et_bt.interactable = false;
 		StartCoroutine("anasayfa_git");

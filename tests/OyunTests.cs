@@ -81,6 +81,9 @@ public class OyunTests : Sahne
 		cikis.kabul_et();
 		int puan = PlayerPrefs.GetInt("puan");
 		Assert.Equal(10 + 5, puan);
+		Calis(0.02f);
+		cikis.kabul_et();
+		Assert.Equal(puan, PlayerPrefs.GetInt("puan"));
 		Calis(3.9f);
 		Assert.Null(Sahnede);
 		Calis(0.2f);
