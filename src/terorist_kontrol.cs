@@ -61,7 +61,8 @@ public class terorist_kontrol : MonoBehaviour {
 		if(temas.gameObject.tag == "ejder" && terorist_obje_sayisi_durumu == 1){
 			source.PlayOneShot(ciglik_sesi, 1.0f);
 			terorist_obje_sayisi_durumu = 2;
-			terorist_obje_sayisi -= 1;
+			// Read again: another enemy may have died since this one's last Update.
+			terorist_obje_sayisi = PlayerPrefs.GetInt ("terorist_obje_sayisi") - 1;
 			PlayerPrefs.SetInt ("terorist_obje_sayisi", terorist_obje_sayisi);
 		}
 		//--------------------

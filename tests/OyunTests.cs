@@ -143,7 +143,8 @@ public class OyunTests : Sahne
 	{
 		UnityEngine.SceneManagement.SceneManager.LoadScene("bolum8");
 		terorist_kontrol t1 = Yap<terorist_kontrol>("terorist"), t2 = Yap<terorist_kontrol>("terorist");
-		t1.olme_suresi = t2.olme_suresi = 1;
+		t1.olme_suresi = 1;
+		t2.olme_suresi = 0.02f;
 		var (sm, ak, alan) = Koruma(60);
 		t1.sm = t2.sm = sm;
 		PlayerPrefs.SetInt("puan", 100);
@@ -158,17 +159,17 @@ public class OyunTests : Sahne
 		Assert.Equal("50  %", ak.can_oran.text);
 		Assert.InRange(ak.can_resim.fillAmount, 0.5f, 0.51f);
 
-		Temas(t1, "ates_menzil");
+		Temas(t2, "ates_menzil");
 		Calis(2);
 		Assert.Equal(2, PlayerPrefs.GetInt("terorist_obje_sayisi"));
 		sm.mermi_basildi = true;
-		Calis(1.1f);
+		Calis(0.02f);
 		Assert.Equal(1, PlayerPrefs.GetInt("terorist_obje_sayisi"));
-		Assert.Equal(270, t1.transform.eulerAngles.x, 3);
-		Temas(t1, "ejder");
+		Assert.Equal(270, t2.transform.eulerAngles.x, 3);
+		Temas(t2, "ejder");
 		Assert.False(ak.basarili_panel.activeSelf);
-		Temas(t2, "ejder");
-		Temas(t2, "ejder");
+		Temas(t1, "ejder");
+		Temas(t1, "ejder");
 		Calis(0.2f);
 		Assert.Equal(0, PlayerPrefs.GetInt("terorist_obje_sayisi"));
 		Assert.True(ak.basarili_panel.activeSelf);
