@@ -19,8 +19,9 @@ public class Doors : MonoBehaviour {
 	}
 	
 	void OnTriggerExit(Collider col){
-		// Close is sent only after an Open, so the Close trigger never fires on a closed door.
-		if (doorOpen) {
+		// Close is sent only after an Open, and only when the truck leaves, so the Close trigger
+		// never fires on a closed door.
+		if (doorOpen && col.gameObject.tag == "toma") {
 			doorOpen = false;
 			DoorControl("Close");
         }

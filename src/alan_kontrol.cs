@@ -7,6 +7,7 @@ public class alan_kontrol : MonoBehaviour {
 
 	//-------------------------
 	public bool arac_dokundu_mu;
+	private int icerideki;
 	//-------------------------
 	void Start () {
 		
@@ -19,8 +20,8 @@ public class alan_kontrol : MonoBehaviour {
 	void OnTriggerEnter(Collider temas){
 		//-------------------------
 		if (temas.gameObject.tag == "akrep") {
-			// Only objects tagged "akrep" count; exit clears the flag, so two overlapping enemies
-			// are not tracked separately.
+			// Only objects tagged "akrep" count; the flag clears when the last one inside leaves.
+			icerideki += 1;
 			arac_dokundu_mu = true;
 		}
 		//-------------------------
@@ -29,7 +30,8 @@ public class alan_kontrol : MonoBehaviour {
 	void OnTriggerExit(Collider temas){
 		//-------------------------
 		if (temas.gameObject.tag == "akrep") {
-			arac_dokundu_mu = false;
+			icerideki -= 1;
+			arac_dokundu_mu = icerideki > 0;
 		}
 		//-------------------------
 	}

@@ -60,10 +60,10 @@ public class anamenusayac : MonoBehaviour {
 		if (acik==true) {//panel açılır açılmaz sayılar sayı sayı artmaya başlar
 			
 			if((int)kodsayi1!=kodsayi){
-				// Counting stops once the truncated value reaches or passes the total.
+				// Counting stops once the value reaches the total; it is held there, never past it.
 				if((int)kodsayi1<=kodsayi){
 					// Rates are per second, so a total of 79 fills in about one second.
-					kodsayi1 +=Time.deltaTime*79;
+					kodsayi1 =Mathf.Min(kodsayi1+Time.deltaTime*79, kodsayi);
 					kodsayiresim.fillAmount=kodsayi1/kodsayi;
 					kodsayizaman.text = string.Empty + (int)kodsayi1;
 				}
@@ -71,7 +71,7 @@ public class anamenusayac : MonoBehaviour {
 
 			if((int)kodsatir1!=kodsatir){
 				if((int)kodsatir1<=kodsatir){
-					kodsatir1 +=Time.deltaTime*10968;
+					kodsatir1 =Mathf.Min(kodsatir1+Time.deltaTime*10968, kodsatir);
 					kodsatirresim.fillAmount=kodsatir1/kodsatir;
 					kodsatirzaman.text = string.Empty + kodsatir1.ToString("N0");
 				}
@@ -79,7 +79,7 @@ public class anamenusayac : MonoBehaviour {
 
 			if((int)modelsayi1!=modelsayi){
 				if((int)modelsayi1<=modelsayi){
-					modelsayi1 +=Time.deltaTime*37;
+					modelsayi1 =Mathf.Min(modelsayi1+Time.deltaTime*37, modelsayi);
 					modelresim.fillAmount=modelsayi1/modelsayi;
 					modelzaman.text = string.Empty + (int)modelsayi1;
 				}

@@ -22,6 +22,7 @@ public class rusvetci_polis : MonoBehaviour
 	public int mevcut_puan; //Oyuncunun elindeki mevcut puan sayısı
 	public Button kabul_et; //kabul et butonu
 	public Text kabul_et_text; //kabul etin içindeki yazı
+	string kabul_et_yazisi; //kabul etin ilk yazısı, puan yetince geri gelir
 	public int rusvet_sayisi; //oyuncunun kaç defa bu rusvetciyle karşılaştığı
 	
 	void Awake()
@@ -35,6 +36,7 @@ public class rusvetci_polis : MonoBehaviour
 		rastgele_sayi=Random.Range(0,60);
 		denk_geldi=false;
 		rusvetci_panel.SetActive(false);
+		kabul_et_yazisi=kabul_et_text.text;
 		odul_random=Random.Range(0,3);
 		// The Random.Range int upper bound is exclusive, so 1 to 4 medals here and 500 to 1000
 		// points below.
@@ -56,12 +58,11 @@ public class rusvetci_polis : MonoBehaviour
 		if(PlayerPrefs.GetInt("puan")>=puan_random)
 		{
 			kabul_et.interactable=true;
+			kabul_et_text.text=kabul_et_yazisi;
 		}
 		else
 		{
 			kabul_et.interactable=false;
-			// The button text is set only on the insufficient branch and is not restored when
-			// points rise.
 			kabul_et_text.text="YETERSiZ PUAN";
 		}
 	}

@@ -430,14 +430,14 @@ public class serbestmod : MonoBehaviour {
 				zpt_cakar_nesne.SetActive (false);
 			}
 		
-			// Score time. The check uses > 59 while the display uses Mathf.Round, so 59.6 s shows
-			// "0 : 60" before it rolls over, and the fraction above 59 is dropped on reset.
+			// Score time. A minute rolls over at 60 s and keeps the fraction above it; the display
+			// shows whole seconds.
 			saniye = saniye + Time.deltaTime;
-			zamanyazisi.text = dakika + " : " + Mathf.Round (saniye);
-			if (saniye > 59f) {
-				saniye = 0f;
+			if (saniye >= 60f) {
+				saniye -= 60f;
 				dakika = dakika + 1;
 			}
+			zamanyazisi.text = dakika + " : " + (int)saniye;
 		}
 	}
 	/// <summary>
