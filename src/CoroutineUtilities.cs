@@ -3,12 +3,12 @@ using System.Collections;
 public static class CoroutineUtilities
 {
 	public static IEnumerator WaitForRealTime(float delay)
-	{while(true){
+	{
 		// Uses realtimeSinceStartup, so the wait ignores Time.timeScale, even when paused.
 		float pauseEndTime = Time.realtimeSinceStartup + delay;
 		while (Time.realtimeSinceStartup < pauseEndTime)
 		{
 			yield return 0;
-		}break;}
+		}
 	}
 }
