@@ -40,8 +40,8 @@ public class akrep_cani : MonoBehaviour {
 	}
 	//------------------
 	void Start () {
-		// The starting health is kept so percentages can be worked out, e.g. can 30 of 60 shows 50
-		// %.
+		// The starting health is kept so percentages can be worked out, e.g. can 30 of 60 shows
+		// 50 %.
 		can_ilk = can;
 		basarili_panel.SetActive (false);
 		basarisiz_panel.SetActive (false);

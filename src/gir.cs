@@ -13,8 +13,8 @@ public class gir : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		audio = GetComponent<AudioSource>();
-        // The three coroutines run on separate timers from Start: sound at 6 s, letter swap at 8
-        // s, scene load at 11 s.
+        // The three coroutines run on separate timers from Start: sound at 6 s, letter swap at
+        // 8 s, scene load at 11 s.
         StartCoroutine("giris");
 		StartCoroutine("bom_sesical");
 		yedek.SetActive(false);

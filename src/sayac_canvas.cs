@@ -17,8 +17,8 @@ public class sayac_canvas : MonoBehaviour
 
 	void Update()
 	{
-		// The text truncates toward zero, so "0" shows for the last second and also while sayac is
-		// between -1 and 0 is never reached since the else takes over below zero.
+		// The text truncates toward zero, so "0" shows for the last second; below zero the else
+		// takes over.
 		if(sayac>=0)
 		{
 			sayac=sayac-Time.deltaTime;
