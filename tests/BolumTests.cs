@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
 
-/// <summary>Jobs 17 to 19: mission success, level 4 and level 7.</summary>
+/// <summary>Mission success, level 4 and level 7.</summary>
 public class BolumTests : Sahne
 {
 	static gorev_basarili Gorev(su_gosterge sg)

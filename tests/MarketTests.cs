@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 8 to 12: buying, selling and converting medals, the prize wheel and the bribe offer.</summary>
+/// <summary>Buying, selling and converting medals, the prize wheel and the bribe offer.</summary>
 public class MarketTests : Sahne
 {
 	static void Bakiye(int puan, int bronz, int gumus, int altin)

@@ -3,7 +3,7 @@ using GoogleMobileAds.Api;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 4 to 7: the tutorial, the counters panel, the daily event and the market panels.</summary>
+/// <summary>The tutorial, the counters panel, the daily event and the market panels.</summary>
 public class MenuTests : Sahne
 {
 	[Fact]

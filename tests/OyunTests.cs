@@ -2,7 +2,7 @@ using GoogleMobileAds.Api;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 13 to 16: free drive, enemies and the protected vehicle, the water tank, fires and crowds.</summary>
+/// <summary>Free drive, enemies and the protected vehicle, the water tank, fires and crowds.</summary>
 public class OyunTests : Sahne
 {
 	static serbestmod Serbest()

@@ -5,7 +5,7 @@ using GooglePlayGames;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 20 to 28: cameras, controls, sirens, doors, briefing, scene helpers, push, Play Games and ads.</summary>
+/// <summary>Cameras, controls, sirens, doors, briefing, scene helpers, push, Play Games and ads.</summary>
 public class SahneTests : Sahne
 {
 	[Fact]

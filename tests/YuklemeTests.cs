@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 1 to 3: the intro and the load screens.</summary>
+/// <summary>The intro and the load screens.</summary>
 public class YuklemeTests : Sahne
 {
 	[Fact]
